@@ -13,6 +13,10 @@ namespace PrivaVan
         {
             public const int HWND_BROADCAST = 0xffff;
             public static readonly int WM_SHOWME = RegisterWindowMessage("WM_SHOWME");
+            /// <summary>
+            /// Runs the user32 call only when the second-instance branch first needs it.
+            /// </summary>
+            static NativeMethods() { }
             [DllImport("user32")]
             public static extern bool PostMessage(IntPtr hwnd, int msg, IntPtr wparam, IntPtr lparam);
             [DllImport("user32")]

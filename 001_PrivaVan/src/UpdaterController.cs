@@ -76,7 +76,10 @@ namespace PrivaVan
         {
             var operateSuccess = VariableContext.ParseArguments(Environment.GetCommandLineArgs());
             if (!operateSuccess)
+            {
+                SignalForExit();
                 return;
+            }
             CheckUpdate();
         }
 

@@ -374,7 +374,7 @@ namespace WelnoLin
                                             MessageUtil.ShowErrorMessageBox(frmInstance, "还原默认模板出现错误");
                                             return;
                                         }
-                                        VariableContext.PrintTemplates = new System.Collections.Generic.List<Designer.Models.PrintTemplateModel>();
+                                        VariableContext.PrintTemplates = new System.Collections.Generic.List<Models.PrintTemplateModel>();
                                         VariableContext.PrintTemplates.Add(task.Result.SucceededWith());
 
                                         waitHandle.Set();
