@@ -425,6 +425,10 @@ namespace WelnoLin {
             MethodInfo method = typeof(DesignerDataLoader).GetMethod("LoadTemplateDesignDataAsync", BindingFlags.NonPublic | BindingFlags.Static);
             MethodInfo generic = method.MakeGenericMethod(handler.GetProcessType());
             var task = (Task)generic.Invoke(null, new object[] { _type, _condition });
+            // A JSON condition comes back as a task that is not started yet.
+            if (task.Status == TaskStatus.Created) {
+                task.Start();
+            }
             task.ContinueWith(task1 => {
                 if (task1.IsFaulted || task1.IsCanceled) {
                     MessageUtil.ShowErrorMessageBox(_frmDesignerInstance, "无法加载模板设计数据");

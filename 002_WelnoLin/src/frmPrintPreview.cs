@@ -243,6 +243,11 @@ namespace WelnoLin
                 .GetMethod("LoadTemplatePrintDataAsync", BindingFlags.NonPublic | BindingFlags.Static)
                 .MakeGenericMethod(printTemplateHandler.GetProcessType())
                 .Invoke(null, new object[] { this._type, this._condition });
+            // A JSON condition comes back as a task that is not started yet.
+            if (result.Status == TaskStatus.Created)
+            {
+                result.Start();
+            }
 
             result.ContinueWith((Action<Task>)(task =>
             {

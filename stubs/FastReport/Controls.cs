@@ -5,6 +5,7 @@ using FastReport.Utils;
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -252,24 +253,33 @@ namespace FastReport.Design.StandardDesigner
 namespace FastReport.Forms
 {
     /// <summary>
-    /// Asks for the name of the printer.
+    /// Asks for one of the installed printers, or the default printer.
     /// </summary>
     public class PrinterSetupForm : Form
     {
-        readonly TextBox _printer = new TextBox { Text = Res.Get("DefaultPrinter"), Dock = DockStyle.Top };
+        readonly ComboBox _printers = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Dock = DockStyle.Top };
 
         public PrinterSetupForm()
         {
             Text = Res.Get("Print");
             ClientSize = new Size(320, 90);
             StartPosition = FormStartPosition.CenterScreen;
+            _printers.Items.Add(Res.Get("DefaultPrinter"));
+            foreach (string printer in PrinterSettings.InstalledPrinters)
+            {
+                _printers.Items.Add(printer);
+            }
+            _printers.SelectedIndex = 0;
             var ok = new Button { Text = Res.Get("Ok"), DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
             Controls.Add(ok);
-            Controls.Add(_printer);
+            Controls.Add(_printers);
             Controls.Add(new Label { Text = Res.Get("Printer"), Dock = DockStyle.Top });
             AcceptButton = ok;
         }
 
-        public string PrinterName => _printer.Text;
+        /// <summary>
+        /// The chosen printer; null for the default printer.
+        /// </summary>
+        public string PrinterName => _printers.SelectedIndex > 0 ? (string)_printers.SelectedItem : null;
     }
 }

@@ -143,7 +143,11 @@ namespace FastReport
                 {
                     return false;
                 }
-                settings = new PrinterSettings { PrinterName = dialog.PrinterName };
+                settings = new PrinterSettings();
+                if (dialog.PrinterName != null)
+                {
+                    settings.PrinterName = dialog.PrinterName;
+                }
                 return true;
             }
         }
@@ -161,7 +165,8 @@ namespace FastReport
         }
 
         /// <summary>
-        /// Writes the prepared text to %TEMP%/printed/&lt;printer name&gt;.txt.
+        /// Writes the prepared text to %TEMP%/printed/&lt;printer name&gt;.txt; the default
+        /// printer, which has no name where none is installed, is written under its text.
         /// </summary>
         public void PrintPrepared(PrinterSettings settings)
         {
@@ -171,7 +176,8 @@ namespace FastReport
             }
             var folder = Path.Combine(Path.GetTempPath(), "printed");
             Directory.CreateDirectory(folder);
-            var name = string.Join("_", (settings.PrinterName ?? "").Split(Path.GetInvalidFileNameChars()));
+            var printer = string.IsNullOrEmpty(settings.PrinterName) ? Res.Get("DefaultPrinter") : settings.PrinterName;
+            var name = string.Join("_", printer.Split(Path.GetInvalidFileNameChars()));
             File.AppendAllText(Path.Combine(folder, name + ".txt"), PreparedText + "\r\n", Encoding.UTF8);
         }
     }

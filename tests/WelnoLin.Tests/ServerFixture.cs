@@ -1,0 +1,161 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using WelnoLin;
+using Xunit;
+
+namespace WelnoLin.Tests
+{
+    /// <summary>
+    /// Starts the replacement server on a free loopback port with the shipped data, and points
+    /// hostconfig.xml in the program's folder at it, as a user's configuration does.
+    /// </summary>
+    public sealed class ServerFixture : IDisposable
+    {
+        public ServerFixture()
+        {
+            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!Directory.Exists(Path.Combine(dir.FullName, "stubs", "ReportServer", "data")))
+            {
+                dir = dir.Parent;
+            }
+            EnsureUI();
+            UpdatesFolder = NewFolder();
+            Port = FreePort();
+            Server = new ReportServer.Server(Port, Path.Combine(dir.FullName, "stubs", "ReportServer", "data"), UpdatesFolder);
+            Server.Start();
+            Host = $"http://127.0.0.1:{Port}/";
+            WriteHostConfig(VariableContext.RootPath, Host);
+            ReportEnvInitializer.Initialize();
+            Login("demo-designer");
+        }
+
+        public ReportServer.Server Server { get; }
+        public int Port { get; }
+        public string Host { get; }
+        public string UpdatesFolder { get; }
+
+        public static string NewFolder()
+        {
+            var path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(path);
+            return path;
+        }
+
+        public static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        public static void WriteHostConfig(string folder, string host, bool directPrint = false, bool directPrintNoUi = false)
+        {
+            File.WriteAllText(Path.Combine(folder, "hostconfig.xml"),
+                $"<WelnoLinHostConfig><Host>{host}</Host><DirectPrint>{directPrint}</DirectPrint><DirectPrintNoUi>{directPrintNoUi}</DirectPrintNoUi></WelnoLinHostConfig>");
+        }
+
+        /// <summary>
+        /// Parses a command line and loads the team, as the start does.
+        /// </summary>
+        public void Login(string token, string type = "xsd", string condition = null, string action = "printpreview")
+        {
+            Assert.True(VariableContext.ParseArguments(new[] { "--token", token, "--type", type, "--action", action }.Concat(condition == null ? new string[0] : new[] { "--condition", condition }).ToArray()));
+            DesignerDataLoader.Init();
+            var team = DesignerDataLoader.LoadInitDataAsync().Result;
+            VariableContext.TeamInfo = team.Tag == RailwaySharp.ErrorHandling.ResultType.Ok ? team.SucceededWith() : null;
+            VariableContext.CanDesignTemplate = VariableContext.TeamInfo?.CanDesignTemplate ?? false;
+        }
+
+        public void Dispose()
+        {
+            Server.Dispose();
+        }
+
+        private static Control _ui;
+
+        /// <summary>
+        /// One UI thread for the whole run: under Mono every WinForms continuation goes to the
+        /// first thread that used WinForms.
+        /// </summary>
+        private static void EnsureUI()
+        {
+            if (_ui != null)
+            {
+                return;
+            }
+            var ready = new ManualResetEvent(false);
+            var thread = new Thread(() =>
+            {
+                _ui = new Control();
+                _ui.CreateControl();
+                var handle = _ui.Handle;
+                ready.Set();
+                Application.Run();
+            })
+            { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            ready.WaitOne();
+        }
+
+        /// <summary>
+        /// Runs start on the UI thread; every 100 ms poll sees the open forms there (acting as
+        /// the user) and ends the run by returning a value. The forms left open are closed.
+        /// </summary>
+        public static T RunUI<T>(Action start, Func<Form[], T> poll, int seconds = 30) where T : class
+        {
+            EnsureUI();
+            Exception error = null;
+            _ui.BeginInvoke(new Action(() =>
+            {
+                try
+                {
+                    start();
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+            }));
+            T result = null;
+            var deadline = DateTime.Now.AddSeconds(seconds);
+            while (result == null && error == null && DateTime.Now < deadline)
+            {
+                Thread.Sleep(100);
+                result = (T)_ui.Invoke(new Func<T>(() => poll(Application.OpenForms.Cast<Form>().ToArray())));
+            }
+            _ui.Invoke(new Action(() =>
+            {
+                foreach (var form in Application.OpenForms.Cast<Form>().Reverse().ToArray())
+                {
+                    form.Close();
+                }
+            }));
+            if (error != null)
+            {
+                throw error;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// All text shown by the controls of a form.
+        /// </summary>
+        public static string TextOf(Control control)
+        {
+            return control.Text + "\n" + string.Join("\n", control.Controls.Cast<Control>().Select(TextOf));
+        }
+    }
+
+    [CollectionDefinition("server")]
+    public class ServerCollection : ICollectionFixture<ServerFixture>
+    {
+    }
+}
