@@ -50,10 +50,9 @@ namespace WelnoLin.Tests
             VariableContext.PrintTemplates = DesignerDataLoader.LoadTemplateListAsync(type).Result.SucceededWith();
             return ServerFixture.RunUI(() => new frmPrintPreview(type, condition, VariableContext.PrintTemplates).ShowForm(), poll ?? (forms =>
             {
-                var preview = forms.OfType<frmPrintPreview>().SingleOrDefault()?.Controls.OfType<PreviewControl>().Single();
-                var text = preview == null ? "" : ServerFixture.TextOf(preview);
-                var toolbar = string.Join(",", ((ToolStrip)preview?.ToolBar)?.Items.Cast<ToolStripItem>().Select(p => p.Name) ?? new string[0]);
-                return text.Contains("公司") ? toolbar + "\n" + text : null;
+                var text = ServerFixture.PreviewText(forms);
+                var toolbar = forms.OfType<frmPrintPreview>().SingleOrDefault()?.Controls.OfType<PreviewControl>().Single().ToolBar;
+                return text == null ? null : string.Join(",", ((ToolStrip)toolbar).Items.Cast<ToolStripItem>().Select(p => p.Name)) + "\n" + text;
             }));
         }
 

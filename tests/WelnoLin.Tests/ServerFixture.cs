@@ -146,12 +146,15 @@ namespace WelnoLin.Tests
         }
 
         /// <summary>
-        /// All text shown by the controls of a form.
+        /// The prepared report a preview window shows, null until it shows one.
         /// </summary>
-        public static string TextOf(Control control)
+        public static string PreviewText(Form[] forms)
         {
-            return control.Text + "\n" + string.Join("\n", control.Controls.Cast<Control>().Select(TextOf));
+            var preview = forms.OfType<frmPrintPreview>().SingleOrDefault()?.Controls.OfType<FastReport.Preview.PreviewControl>().Single();
+            var text = preview?.Controls.OfType<TextBox>().Single().Text;
+            return string.IsNullOrEmpty(text) ? null : text;
         }
+
     }
 
     [CollectionDefinition("server")]

@@ -1,0 +1,127 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Ionic.Zip;
+using Microsoft.CSharp;
+using Xunit;
+
+namespace WelnoLin.Tests
+{
+    /// <summary>
+    /// Jobs 10 and 11: PrivaVan.exe run as its users run it, from an install folder of its own,
+    /// against the replacement update service.
+    /// </summary>
+    [Collection("server")]
+    public class UpdaterTests
+    {
+        private readonly ServerFixture _server;
+
+        public UpdaterTests(ServerFixture server)
+        {
+            _server = server;
+        }
+
+        private static int _applicationId = 100;
+
+        /// <summary>
+        /// A folder holding PrivaVan.exe, its libraries and configuration, as installed beside
+        /// WelnoLin.exe.
+        /// </summary>
+        private string Install(string host, out int applicationId)
+        {
+            applicationId = Interlocked.Increment(ref _applicationId);
+            var folder = ServerFixture.NewFolder();
+            foreach (var file in new[] { "PrivaVan.exe", "CommandLine.dll", "DotNetZip.dll", "Newtonsoft.Json.dll", "RailwaySharp.dll" })
+            {
+                File.Copy(Path.Combine(VariableContext.RootPath, file), Path.Combine(folder, file));
+            }
+            File.WriteAllText(Path.Combine(folder, "updateconfig.xml"),
+                $"<WelnoLinUpdateConfig><ApplicationId>{applicationId}</ApplicationId><Version>100</Version></WelnoLinUpdateConfig>");
+            ServerFixture.WriteHostConfig(folder, host);
+            return folder;
+        }
+
+        /// <summary>
+        /// Runs PrivaVan.exe; false when it is still running after the time given.
+        /// </summary>
+        private static bool Run(string folder, string arguments, string probeLog = null, int seconds = 60)
+        {
+            var start = new ProcessStartInfo(Path.Combine(folder, "PrivaVan.exe"), arguments) { UseShellExecute = false, WorkingDirectory = folder };
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                start.Arguments = $"\"{start.FileName}\" {arguments}";
+                start.FileName = "mono";
+            }
+            start.EnvironmentVariables["PROBE_LOG"] = probeLog ?? "";
+            using (var process = Process.Start(start))
+            {
+                if (process.WaitForExit(seconds * 1000))
+                {
+                    return true;
+                }
+                process.Kill();
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// An update package whose PreInstall.exe and Setup.exe write their name and arguments
+        /// to the file named by PROBE_LOG.
+        /// </summary>
+        private void PublishUpdate(int applicationId, int version)
+        {
+            var folder = ServerFixture.NewFolder();
+            using (var zip = new ZipFile())
+            {
+                foreach (var name in new[] { "PreInstall.exe", "Setup.exe" })
+                {
+                    var result = new CSharpCodeProvider().CompileAssemblyFromSource(
+                        new CompilerParameters { GenerateExecutable = true, OutputAssembly = Path.Combine(folder, name) },
+                        "class Probe { static void Main(string[] args) { System.IO.File.AppendAllText(System.Environment.GetEnvironmentVariable(\"PROBE_LOG\"), \"" + name + "|\" + string.Join(\"|\", args) + \"\\n\"); } }");
+                    Assert.Empty(result.Errors);
+                    zip.AddFile(Path.Combine(folder, name), "");
+                }
+                zip.Save(Path.Combine(_server.UpdatesFolder, $"{applicationId}_{version}.zip"));
+            }
+        }
+
+        [Fact]
+        public void SilentUpdateDownloadsUnpacksAndRunsPreInstallThenSetupWithTheInstallFolder()
+        {
+            var folder = Install(_server.Host, out var applicationId);
+            PublishUpdate(applicationId, 101);
+            var log = Path.Combine(ServerFixture.NewFolder(), "probe.log");
+
+            Assert.True(Run(folder, "-s", log));
+
+            for (var i = 0; i < 100 && !(File.Exists(log) && File.ReadAllLines(log).Length == 2); i++)
+            {
+                Thread.Sleep(100);
+            }
+            var lines = File.ReadAllLines(log);
+            Assert.Equal(new[] { $"PreInstall.exe|--exepath|{folder}", $"Setup.exe|--exepath|{folder}" }, lines);
+        }
+
+        [Fact]
+        public void SilentCheckEndsWithNothingToDoWhenUpToDateOrTheServiceIsDown()
+        {
+            var upToDate = Install(_server.Host, out var applicationId);
+            PublishUpdate(applicationId, 100);
+            var down = Install($"http://127.0.0.1:{ServerFixture.FreePort()}/", out _);
+            var log = Path.Combine(ServerFixture.NewFolder(), "probe.log");
+
+            Assert.True(Run(upToDate, "-s", log));
+            Assert.True(Run(down, "-s", log));
+            Assert.False(File.Exists(log));
+        }
+
+        [Fact]
+        public void ABadOptionEndsTheUpdater()
+        {
+            Assert.True(Run(Install(_server.Host, out _), "--no-such-option", seconds: 30));
+        }
+    }
+}
