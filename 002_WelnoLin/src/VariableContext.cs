@@ -3,6 +3,7 @@ using RailwaySharp.ErrorHandling;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Threading.Tasks;
 using WelnoLin.Models;
 using WelnoLin.Utility;
 
@@ -54,27 +55,28 @@ namespace WelnoLin
         }
 
         /// <summary>
-        /// 重新拉取服务器上的全部模板; a failure is logged and keeps the previous list.
+        /// 重新拉取服务器上的全部模板, without blocking the caller, which may be the UI thread; a
+        /// failure is logged and keeps the previous list.
         /// </summary>
-        internal static void PullServerPrintTemplates()
+        internal static Task PullServerPrintTemplates()
         {
-            try
+            return DesignerDataLoader.LoadTemplateListAsync().ContinueWith(task =>
             {
-                var result = DesignerDataLoader.LoadTemplateListAsync().Result;
-                if (result.Tag == ResultType.Bad)
+                if (task.IsFaulted || task.IsCanceled)
                 {
-                    SimpleLog.Log(string.Join("\r\n", result.FailedWith()));
+                    SimpleLog.Log(QuietApplicationLauncher.GetFirstRealException(task.Exception));
+                    return;
+                }
+                if (task.Result.Tag == ResultType.Bad)
+                {
+                    SimpleLog.Log(string.Join("\r\n", task.Result.FailedWith()));
                     return;
                 }
                 lock (_locker)
                 {
-                    UncategoriedPrintTemplates = result.SucceededWith();
+                    UncategoriedPrintTemplates = task.Result.SucceededWith();
                 }
-            }
-            catch (Exception ex)
-            {
-                SimpleLog.Log(QuietApplicationLauncher.GetFirstRealException(ex));
-            }
+            }, TaskScheduler.Default);
         }
     }
 }

@@ -129,15 +129,15 @@ namespace FastReport.Design
         }
 
         public ButtonItem miFileNew { get; } = CreateItem("New");
-        public ButtonItem miFileOpen { get; } = CreateItem("Open");
-        public ButtonItem miFileSave { get; } = CreateItem("Save");
+        public ButtonItem miFileOpen { get; } = CreateItem("Open", Keys.Control | Keys.O);
+        public ButtonItem miFileSave { get; } = CreateItem("Save", Keys.Control | Keys.S);
         public ButtonItem miFileSaveAs { get; } = CreateItem("SaveAs");
         public ButtonItem miFileSelectLanguage { get; } = CreateItem("SelectLanguage");
         public ButtonItem miHelp { get; } = CreateItem("Help");
 
-        static ButtonItem CreateItem(string name)
+        static ButtonItem CreateItem(string name, Keys shortcut = Keys.None)
         {
-            return new ButtonItem { Name = "mi" + name, Text = Res.Get(name) };
+            return new ButtonItem { Name = "mi" + name, Text = Res.Get(name), ShortcutKeys = shortcut };
         }
 
         public ButtonItem CreateMenuItem()

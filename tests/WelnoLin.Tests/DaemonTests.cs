@@ -26,7 +26,7 @@ namespace WelnoLin.Tests
         /// </summary>
         private string HandOver(params string[] args)
         {
-            VariableContext.PullServerPrintTemplates();
+            VariableContext.PullServerPrintTemplates().Wait();
             frmDaemon daemon = null;
             try
             {
@@ -66,11 +66,11 @@ namespace WelnoLin.Tests
         [Fact]
         public void TheRefreshPullsATemplateAddedOnTheServer()
         {
-            VariableContext.PullServerPrintTemplates();
+            VariableContext.PullServerPrintTemplates().Wait();
             var added = DesignerDataLoader.SaveTemplateAsync(0, "后来添加的模板", "dbd", "").Result.SucceededWith();
             Assert.DoesNotContain(VariableContext.UncategoriedPrintTemplates, p => p.Id == added.Id);
 
-            VariableContext.PullServerPrintTemplates();
+            VariableContext.PullServerPrintTemplates().Wait();
 
             Assert.Contains(VariableContext.UncategoriedPrintTemplates, p => p.Id == added.Id && p.Type == "dbd");
         }
