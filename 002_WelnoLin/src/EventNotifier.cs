@@ -21,6 +21,8 @@ namespace WelnoLin
                 Text = "报表设计器",
                 Visible = true
             };
+            // The other ways out (Environment.Exit after a message) must remove the icon too.
+            AppDomain.CurrentDomain.ProcessExit += (sender, e) => BeforeQuit();
         }
 
         internal BackgroundState State { get; private set; }

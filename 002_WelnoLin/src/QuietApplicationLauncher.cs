@@ -245,6 +245,11 @@ namespace WelnoLin
                         dlg = null;
                         Program.EventNotifier?.SetBackgroundState(BackgroundState.Dispatched);
                         _semaphoreSlim.Release();
+                        // Without the daemon nothing else is open, so the program ends.
+                        if (Program.DaemonWindow == null)
+                        {
+                            Environment.Exit(0);
+                        }
                         return;
                     }
                     // Rewriting Action hands over to the design branch below with the chosen type.

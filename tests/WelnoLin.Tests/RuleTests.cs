@@ -38,6 +38,24 @@ namespace WelnoLin.Tests
         }
 
         [Fact]
+        public void ImageForScriptsHasTheColourOfItsCornerMadeTransparent()
+        {
+            using (var source = new System.Drawing.Bitmap(2, 1))
+            using (var stream = new System.IO.MemoryStream())
+            {
+                source.SetPixel(0, 0, System.Drawing.Color.White);
+                source.SetPixel(1, 0, System.Drawing.Color.Red);
+                source.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+
+                var image = (System.Drawing.Bitmap)ImageHelper.获取图片并背景透明("data:image/png;base64," + Convert.ToBase64String(stream.ToArray()));
+
+                Assert.Equal(0, image.GetPixel(0, 0).A);
+                Assert.Equal(System.Drawing.Color.Red.ToArgb(), image.GetPixel(1, 0).ToArgb());
+                Assert.Null(ImageHelper.获取图片并背景透明("data:image/png;base64"));
+            }
+        }
+
+        [Fact]
         public void DatesAreEpochMillisecondsAndNothingElse()
         {
             var converter = new JsonDateTimeConverter();
