@@ -25,8 +25,6 @@ namespace WelnoLin
             AppDomain.CurrentDomain.ProcessExit += (sender, e) => BeforeQuit();
         }
 
-        internal BackgroundState State { get; private set; }
-
         private void OnUIThread(Action action)
         {
             if (_owner.InvokeRequired)
@@ -41,7 +39,6 @@ namespace WelnoLin
 
         internal void SetBackgroundState(BackgroundState state)
         {
-            State = state;
             SimpleLog.Log($"状态: {state}");
         }
 
