@@ -99,7 +99,7 @@ namespace PrivaVan
             .ContinueWith(task =>
             {
                 var apiResult = JsonConvert.DeserializeObject<ApiResult<CheckClientUpdateResult>>(task.Result);
-                if (apiResult.IsError)
+                if (apiResult.IsError || apiResult.Data == null)
                 {
                     return Result.FailWith<CheckClientUpdateResult, string>(apiResult.Msg);
                 }
@@ -144,7 +144,9 @@ namespace PrivaVan
                     }
                 }
                 SignalForExit();
-            });
+            })
+            // The update dialog may throw; the process must still end.
+            .ContinueWith(task => SignalForExit());
         }
 
         internal static void DownloadUpdateAsync(Action<long, long> onProgressHandler, Action onCompleteHandler)
@@ -158,6 +160,12 @@ namespace PrivaVan
             };
             _downloadClient.DownloadFileCompleted += (sender, e) =>
             {
+                ((WebClient)sender).Dispose();
+                // A failed or cancelled download leaves nothing to install.
+                if (e.Error != null || e.Cancelled)
+                {
+                    File.Delete(VariableContext.UpdateArchiveFilePath);
+                }
                 onCompleteHandler?.Invoke();
             };
 
@@ -190,7 +198,8 @@ namespace PrivaVan
             FileInfo installFi = null;
             if ((installFi = exefiles.FirstOrDefault(p => p.Name.IndexOf("Setup", StringComparison.OrdinalIgnoreCase) != -1)) == null)
             {
-                if ((installFi = exefiles.FirstOrDefault(p => p.Name.IndexOf("Install", StringComparison.OrdinalIgnoreCase) != -1)) == null)
+                if ((installFi = exefiles.FirstOrDefault(p => p.Name.IndexOf("Install", StringComparison.OrdinalIgnoreCase) != -1
+                    && p.Name.IndexOf("PreInstall", StringComparison.OrdinalIgnoreCase) == -1)) == null)
                 {
                     var otherExeFis = exefiles.Where(p => p.Name.IndexOf("Setup", StringComparison.OrdinalIgnoreCase) == -1
                         && p.Name.IndexOf("Install", StringComparison.OrdinalIgnoreCase) == -1).ToArray();

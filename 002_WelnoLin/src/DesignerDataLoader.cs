@@ -258,10 +258,8 @@ namespace WelnoLin
                 try
                 {
                     T obj = JsonConvert.DeserializeObject<T>(condition, _jss);
-                    return new Task<Result<List<T>, string>>(() =>
+                    return Task.Run(() =>
                     {
-                        // Unlike the HTTP path, this task is created but never started here; it
-                        // only completes once a caller calls Start on it.
                         var r = Result.Succeed<List<T>, string>(new List<T>(new T[] { obj }));
                         return r;
                     });
@@ -280,7 +278,7 @@ namespace WelnoLin
                     var jsonData = System.Web.HttpUtility.UrlDecode(condition);
 
                     T obj = JsonConvert.DeserializeObject<T>(jsonData, _jss);
-                    return new Task<Result<List<T>, string>>(() =>
+                    return Task.Run(() =>
                     {
                         var r = Result.Succeed<List<T>, string>(new List<T>(new T[] { obj }));
                         return r;
@@ -320,10 +318,8 @@ namespace WelnoLin
                 try
                 {
                     T obj = JsonConvert.DeserializeObject<T>(condition, _jss);
-                    return new Task<Result<List<T>, string>>(() =>
+                    return Task.Run(() =>
                     {
-                        // This task is also returned unstarted, so awaiting it without calling
-                        // Start never completes.
                         var r = Result.Succeed<List<T>, string>(new List<T>(new T[] { obj }));
                         return r;
                     });
@@ -340,7 +336,7 @@ namespace WelnoLin
                     var jsonData = System.Web.HttpUtility.UrlDecode(condition);
 
                     T obj = JsonConvert.DeserializeObject<T>(jsonData, _jss);
-                    return new Task<Result<List<T>, string>>(() =>
+                    return Task.Run(() =>
                     {
                         var r = Result.Succeed<List<T>, string>(new List<T>(new T[] { obj }));
                         return r;
@@ -410,6 +406,7 @@ namespace WelnoLin
             var client = new System.Net.WebClient();
             client.DownloadFileCompleted += (s, e) =>
             {
+                client.Dispose();
                 if (e.Error == null)
                     tcs.SetResult(Result.Succeed<string, string>("OK"));
                 else

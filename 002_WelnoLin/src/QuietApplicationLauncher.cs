@@ -130,7 +130,7 @@ namespace WelnoLin
                     {
                         if (task.IsFaulted || task.IsCanceled || task.Result.Tag == ErrorHandling.ResultType.Bad)
                         {
-                            SimpleLog.Log(string.Join("\r\n", task.Result.FailedWith()));
+                            SimpleLog.Log(task.IsFaulted || task.IsCanceled ? GetFirstRealException(task.Exception)?.ToString() : string.Join("\r\n", task.Result.FailedWith()));
                             SimpleLog.Log("无法加载模板数据, 即将退出");
                             cb?.Invoke();
                             return;
@@ -303,7 +303,7 @@ namespace WelnoLin
                             {
                                 if (quiet)
                                 {
-                                    SimpleLog.Log(string.Join("\r\n", task.Result.FailedWith()));
+                                    SimpleLog.Log(task.IsFaulted || task.IsCanceled ? GetFirstRealException(task.Exception)?.ToString() : string.Join("\r\n", task.Result.FailedWith()));
                                     SimpleLog.Log("无法加载模板数据, 即将退出");
                                     Environment.Exit(0);
                                 }
@@ -347,6 +347,8 @@ namespace WelnoLin
                                 {
                                     if (task.IsFaulted || task.IsCanceled || task.Result.Tag == ErrorHandling.ResultType.Bad)
                                     {
+                                        // Released first: the message box needs the waiting UI thread.
+                                        waitHandle.Set();
                                         MessageUtil.ShowErrorMessageBox(frmInstance, "加载打印模板出现错误");
                                         return;
                                     }
@@ -376,6 +378,7 @@ namespace WelnoLin
                                     {
                                         if (task.IsFaulted || task.IsCanceled || task.Result.Tag == ErrorHandling.ResultType.Bad)
                                         {
+                                            waitHandle.Set();
                                             MessageUtil.ShowErrorMessageBox(frmInstance, "还原默认模板出现错误");
                                             return;
                                         }
@@ -413,7 +416,7 @@ namespace WelnoLin
 
                                 if (quiet)
                                 {
-                                    SimpleLog.Log(string.Join("\r\n", task.Result.FailedWith()));
+                                    SimpleLog.Log(task.IsFaulted || task.IsCanceled ? GetFirstRealException(task.Exception)?.ToString() : string.Join("\r\n", task.Result.FailedWith()));
                                     SimpleLog.Log("无法加载模板数据, 即将退出");
                                     Environment.Exit(0);
                                     return;
@@ -431,9 +434,11 @@ namespace WelnoLin
 
                             Environment.Exit(0);
                         }, _uiScheduler);
-
-
+                    return;
                 }
+
+                // Any other action opens nothing.
+                _semaphoreSlim.Release();
             }
         }
     }

@@ -151,7 +151,7 @@ namespace WelnoLin {
                     // The list is refreshed before the restored template is opened.
                     RefreshPrintTemplateList(true);
                     HandleOpenTemplate(task.Result.SucceededWith());
-                });
+                }, _uiScheduler);
             }
         }
 
@@ -425,10 +425,6 @@ namespace WelnoLin {
             MethodInfo method = typeof(DesignerDataLoader).GetMethod("LoadTemplateDesignDataAsync", BindingFlags.NonPublic | BindingFlags.Static);
             MethodInfo generic = method.MakeGenericMethod(handler.GetProcessType());
             var task = (Task)generic.Invoke(null, new object[] { _type, _condition });
-            // A JSON condition comes back as a task that is not started yet.
-            if (task.Status == TaskStatus.Created) {
-                task.Start();
-            }
             task.ContinueWith(task1 => {
                 if (task1.IsFaulted || task1.IsCanceled) {
                     MessageUtil.ShowErrorMessageBox(_frmDesignerInstance, "无法加载模板设计数据");

@@ -131,12 +131,17 @@ namespace WelnoLin
             }
 
             // _printTemplates must not be null here. If the list is empty, declining the prompt
-            // returns with no report loaded.
+            // returns with no report loaded; the hidden print-dialog form closes.
             if (this._printTemplates.Any() == false)
             {
                 var dialogResult = MessageUtil.ShowConfirmMessageBox(this, "当前未找到适用该数据的模板, 是否设计一个新的模板?", "请确认");
                 if (dialogResult == false)
                 {
+                    if (VariableContext.ShowPrintDialog)
+                    {
+                        // Posted: closing inside Load would dispose the form before Show returns.
+                        this.BeginInvoke(new Action(this.Close));
+                    }
                     return;
                 }
                 //显示设计器窗口
@@ -243,11 +248,6 @@ namespace WelnoLin
                 .GetMethod("LoadTemplatePrintDataAsync", BindingFlags.NonPublic | BindingFlags.Static)
                 .MakeGenericMethod(printTemplateHandler.GetProcessType())
                 .Invoke(null, new object[] { this._type, this._condition });
-            // A JSON condition comes back as a task that is not started yet.
-            if (result.Status == TaskStatus.Created)
-            {
-                result.Start();
-            }
 
             result.ContinueWith((Action<Task>)(task =>
             {
@@ -266,10 +266,10 @@ namespace WelnoLin
                     return;
                 }
                 var printData = (IEnumerable)taskResult.GetType().GetProperty("Success").GetValue(taskResult, null);
-                printTemplateHandler.ProcessData(this._report, printData);
 
                 try
                 {
+                    printTemplateHandler.ProcessData(this._report, printData);
                     // Prepare must run before any of the print or preview paths below.
                     this._report.Prepare();
                     //是否直接打印
@@ -296,8 +296,12 @@ namespace WelnoLin
                         if (settings == null)
                         {
                             // The choice is saved so later direct prints of this type skip the
-                            // dialog.
-                            this._report.ShowPrintDialog(out settings);
+                            // dialog; cancelling prints nothing and saves nothing.
+                            if (!this._report.ShowPrintDialog(out settings))
+                            {
+                                this.Close();
+                                return;
+                            }
                             if (!Directory.Exists(prtSetDir))
                             {
                                 Directory.CreateDirectory(prtSetDir);
@@ -328,8 +332,8 @@ namespace WelnoLin
                 }
                 catch (Exception ex)
                 {
-                    // Errors from Prepare, printing or preview are reported, and the form stays
-                    // open.
+                    // Errors from the handler, Prepare, printing or preview are reported, and the
+                    // form stays open.
                     MessageUtil.ShowErrorMessageBox(this._frmPrintPreviewInstance, $"无法加载打印模板:\r\n{ex.Message}");
                 }
             }), this._uiScheduler);

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using WelnoLin.Utility;
 using Xunit;
@@ -61,6 +63,38 @@ namespace WelnoLin.Tests
             var shown = HandOver("--token", "demo-designer", "--action", "printpreview", "--type", "hzzx", "--condition", "HZZX20261201001");
 
             Assert.Contains("单据编号: HZZX20261201001", shown);
+        }
+
+        [Fact]
+        public void TheDaemonTakesTheNextStartAfterAnUnknownActionAndAReloadWhoseTemplatesFail()
+        {
+            // Templates load for the daemon's own token only.
+            var host = ServerFixture.Serve(request => request.StartsWith("GET /team/") ? "{\"IsError\":false,\"Data\":{\"Name\":\"示例科技有限公司\"}}"
+                : request == "GET /prttmpl/list demo-designer" ? "{\"IsError\":false,\"Data\":[{\"Id\":1,\"Name\":\"标准\",\"Type\":\"xsd\",\"CreateTime\":0}]}" : null);
+            var folder = ServerFixture.Install(host);
+            var log = Path.Combine(folder, "WelnoLin.log");
+            Func<string> logText = () => File.Exists(log) ? File.ReadAllText(log) : "";
+
+            using (var daemon = ServerFixture.Launch(folder, "WelnoLin.exe", "--token demo-designer --action daemon"))
+            {
+                try
+                {
+                    Assert.True(ServerFixture.WaitFor(() => logText().Contains("状态: DataLoaded")));
+                    ServerFixture.Launch(folder, "WelnoLin.exe", "--token demo-designer --action nope").WaitForExit();
+                    ServerFixture.Launch(folder, "WelnoLin.exe", "--token demo-viewer --type xsd --action printpreview").WaitForExit();
+
+                    Assert.True(ServerFixture.WaitFor(() => logText().Contains("命令调度: 打开打印界面"), 30));
+                    ServerFixture.Launch(folder, "WelnoLin.exe", "--action quit").WaitForExit();
+                    Assert.True(daemon.WaitForExit(30000));
+                }
+                finally
+                {
+                    if (!daemon.HasExited)
+                    {
+                        daemon.Kill();
+                    }
+                }
+            }
         }
 
         [Fact]

@@ -4,6 +4,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Windows.Forms;
 using Xunit;
 
 namespace WelnoLin.Tests
@@ -22,6 +23,20 @@ namespace WelnoLin.Tests
         }
 
         private static string Base64(string text) => Convert.ToBase64String(Encoding.UTF8.GetBytes(text));
+
+        [Fact]
+        public void DesignerRegistersTheDataOfAConditionThatIsAJsonObject()
+        {
+            var templates = DesignerDataLoader.LoadTemplateListAsync("xsd").Result.SucceededWith();
+
+            var columns = ServerFixture.RunUI(() => new frmDesigner("xsd", "{\"BillId\":\"JSON001\"}", templates).Show(), forms =>
+            {
+                var tree = forms.OfType<frmDesigner>().SingleOrDefault()?.Controls.OfType<FastReport.Design.StandardDesigner.DesignerControl>().Single().Controls.OfType<TreeView>().Single();
+                return tree?.Nodes.Count > 0 ? tree.Nodes[0].Nodes.Cast<TreeNode>().Select(p => p.Text).ToList() : null;
+            });
+
+            Assert.Contains("单据编号", columns);
+        }
 
         [Fact]
         public void SaveAsAddsATemplateThatSaveReplacesAndAnEmptyNameIsRefused()

@@ -2,6 +2,8 @@ using FastReport.Preview;
 using RailwaySharp.ErrorHandling;
 using System;
 using System.Collections;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -88,7 +90,7 @@ namespace WelnoLin.Tests
             Assert.Contains("捌拾捌元整", shown);
         }
 
-        private int PrintDirect(string condition, bool directPrint, bool directPrintNoUi)
+        private int PrintDirect(string condition, bool directPrint, bool directPrintNoUi, DialogResult answer = DialogResult.OK)
         {
             ServerFixture.WriteHostConfig(VariableContext.RootPath, _server.Host, directPrint, directPrintNoUi);
             DesignerDataLoader.Init();
@@ -99,9 +101,9 @@ namespace WelnoLin.Tests
                 foreach (var dialog in forms.Where(p => p.GetType().Name == "PrinterSetupForm" && p.Visible && p.DialogResult == DialogResult.None))
                 {
                     asked++;
-                    dialog.DialogResult = DialogResult.OK;
+                    dialog.DialogResult = answer;
                 }
-                return !forms.OfType<frmPrintPreview>().Any() && File.Exists(PrintedFile) ? "" : null;
+                return !forms.OfType<frmPrintPreview>().Any() && File.Exists(PrintedFile) == (answer == DialogResult.OK) ? "" : null;
             }));
             return asked;
         }
@@ -112,6 +114,8 @@ namespace WelnoLin.Tests
             var kept = Path.Combine(VariableContext.RootPath, "prtsettings", "xsd.yprt");
             File.Delete(kept);
 
+            Assert.Equal(1, PrintDirect("XSD20261201001", false, true, DialogResult.Cancel));
+            Assert.False(File.Exists(kept));
             Assert.Equal(1, PrintDirect("XSD20261201001", false, true));
             Assert.True(File.Exists(kept));
             Assert.Contains("XSD20261201001", File.ReadAllText(PrintedFile));
@@ -120,6 +124,40 @@ namespace WelnoLin.Tests
 
             Assert.Equal(1, PrintDirect("XSD20261202003", true, false));
             Assert.Contains("壹仟零伍元叁角", File.ReadAllText(PrintedFile));
+        }
+
+        [Fact]
+        public void PrintDialogModeEndsWhenATypeWithoutTemplatesIsNotToBeDesigned()
+        {
+            ServerFixture.WriteHostConfig(VariableContext.RootPath, _server.Host, true, false);
+            DesignerDataLoader.Init();
+            var declined = false;
+
+            Assert.NotNull(ServerFixture.RunUI(() => new frmPrintPreview("hzzx", "HZZX20261201001", new List<PrintTemplateModel>()).ShowForm(), forms =>
+            {
+                foreach (var question in forms.Where(p => p.Text == "请确认" && p.Visible))
+                {
+                    declined = true;
+                    question.DialogResult = DialogResult.No;
+                }
+                return declined && forms.All(p => !p.Visible) ? "" : null;
+            }));
+        }
+
+        [Fact]
+        public void APrintPreviewStartWhoseTemplatesFailToLoadTriesTheDefaultAndTheListAgain()
+        {
+            var requests = new ConcurrentQueue<string>();
+            var host = ServerFixture.Serve(request => request.StartsWith("GET /team/") ? "{\"IsError\":false,\"Data\":{\"Name\":\"示例科技有限公司\"}}" : null, requests);
+
+            using (var process = ServerFixture.Launch(ServerFixture.Install(host), "WelnoLin.exe", "--token demo-designer --type xsd --action printpreview"))
+            {
+                ServerFixture.WaitFor(() => requests.Count(p => p.StartsWith("GET /prttmpl/list")) == 2, 30);
+                process.Kill();
+            }
+
+            Assert.Equal(new[] { "GET /team/yhl_client", "GET /prttmpl/list", "POST /prttmpl/restoredefault", "GET /prttmpl/list" },
+                requests.Where(p => p.Contains("/team/") || p.Contains("/prttmpl/")).Select(p => p.Replace(" demo-designer", "")));
         }
 
         private static IList LoadPrintData(IPrintTemplateHandler handler, string type)

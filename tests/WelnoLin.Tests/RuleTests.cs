@@ -89,6 +89,14 @@ namespace WelnoLin.Tests
         }
 
         [Fact]
+        public void FieldsReadTheKeysTheServerSendsAndAnAbsentConfigPrintsEmpty()
+        {
+            Assert.Equal("021-55550001", JsonConvert.DeserializeObject<RcvSndModel>("{\"SenderTel\":\"021-55550001\"}").发货电话);
+            Assert.Equal("", JsonConvert.DeserializeObject<BorrowDetailModel>("{\"DeviceConfig\":\"null\"}").借入机器配置);
+            Assert.Equal("名称：内存，参数：8G，备注：", JsonConvert.DeserializeObject<BorrowDetailModel>("{\"DeviceConfig\":\"[{\\\"Name\\\":\\\"内存\\\",\\\"Parameter\\\":\\\"8G\\\"}]\"}").借入机器配置);
+        }
+
+        [Fact]
         public void EveryTypeCodeHasANameAndAnUnknownCodeHasNone()
         {
             var codes = typeof(IPrintTemplateHandler).Assembly.GetTypes()

@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using WelnoLin;
@@ -59,6 +62,79 @@ namespace WelnoLin.Tests
         {
             File.WriteAllText(Path.Combine(folder, "hostconfig.xml"),
                 $"<WelnoLinHostConfig><Host>{host}</Host><DirectPrint>{directPrint}</DirectPrint><DirectPrintNoUi>{directPrintNoUi}</DirectPrintNoUi></WelnoLinHostConfig>");
+        }
+
+        /// <summary>
+        /// A folder holding the programs and libraries of the program's folder, with
+        /// hostconfig.xml pointing at host, as they are installed beside the business client.
+        /// </summary>
+        public static string Install(string host)
+        {
+            var folder = NewFolder();
+            foreach (var file in Directory.GetFiles(VariableContext.RootPath).Where(p => new[] { ".exe", ".dll", ".config" }.Contains(Path.GetExtension(p))))
+            {
+                File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
+            }
+            WriteHostConfig(folder, host);
+            return folder;
+        }
+
+        /// <summary>
+        /// Starts a program of the folder as its users do, under Mono where the tests run on it.
+        /// </summary>
+        public static Process Launch(string folder, string program, string arguments, string probeLog = "")
+        {
+            var start = new ProcessStartInfo(Path.Combine(folder, program), arguments) { UseShellExecute = false, WorkingDirectory = folder };
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                start.Arguments = $"\"{start.FileName}\" {arguments}";
+                start.FileName = "mono";
+            }
+            start.EnvironmentVariables["PROBE_LOG"] = probeLog;
+            return Process.Start(start);
+        }
+
+        /// <summary>
+        /// A service on a free loopback port: each request, as "METHOD /path token", is kept in
+        /// requests and answered with the JSON that answer gives, or with status 500 for null.
+        /// </summary>
+        public static string Serve(Func<string, string> answer, ConcurrentQueue<string> requests = null)
+        {
+            var host = $"http://127.0.0.1:{FreePort()}/";
+            var listener = new HttpListener();
+            listener.Prefixes.Add(host);
+            listener.Start();
+            new Thread(() =>
+            {
+                while (true)
+                {
+                    var context = listener.GetContext();
+                    var request = $"{context.Request.HttpMethod} {context.Request.Url.AbsolutePath} {context.Request.Headers["Authorization"]?.Replace("Bearer ", "")}".Trim();
+                    requests?.Enqueue(request);
+                    var json = answer(request);
+                    var body = Encoding.UTF8.GetBytes(json ?? "");
+                    context.Response.StatusCode = json == null ? 500 : 200;
+                    context.Response.OutputStream.Write(body, 0, body.Length);
+                    context.Response.Close();
+                }
+            })
+            { IsBackground = true }.Start();
+            return host;
+        }
+
+        /// <summary>
+        /// Waits up to the seconds given for done; false when it never came.
+        /// </summary>
+        public static bool WaitFor(Func<bool> done, int seconds = 60)
+        {
+            for (var deadline = DateTime.Now.AddSeconds(seconds); DateTime.Now < deadline; Thread.Sleep(100))
+            {
+                if (done())
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         /// <summary>

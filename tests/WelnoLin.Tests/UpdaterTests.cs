@@ -33,14 +33,9 @@ namespace WelnoLin.Tests
         private string Install(string host, out int applicationId)
         {
             applicationId = Interlocked.Increment(ref _applicationId);
-            var folder = ServerFixture.NewFolder();
-            foreach (var file in new[] { "PrivaVan.exe", "CommandLine.dll", "DotNetZip.dll", "Newtonsoft.Json.dll", "RailwaySharp.dll" })
-            {
-                File.Copy(Path.Combine(VariableContext.RootPath, file), Path.Combine(folder, file));
-            }
+            var folder = ServerFixture.Install(host);
             File.WriteAllText(Path.Combine(folder, "updateconfig.xml"),
                 $"<WelnoLinUpdateConfig><ApplicationId>{applicationId}</ApplicationId><Version>100</Version></WelnoLinUpdateConfig>");
-            ServerFixture.WriteHostConfig(folder, host);
             return folder;
         }
 
@@ -49,14 +44,7 @@ namespace WelnoLin.Tests
         /// </summary>
         private static bool Run(string folder, string arguments, string probeLog = null, int seconds = 60)
         {
-            var start = new ProcessStartInfo(Path.Combine(folder, "PrivaVan.exe"), arguments) { UseShellExecute = false, WorkingDirectory = folder };
-            if (Type.GetType("Mono.Runtime") != null)
-            {
-                start.Arguments = $"\"{start.FileName}\" {arguments}";
-                start.FileName = "mono";
-            }
-            start.EnvironmentVariables["PROBE_LOG"] = probeLog ?? "";
-            using (var process = Process.Start(start))
+            using (var process = ServerFixture.Launch(folder, "PrivaVan.exe", arguments, probeLog ?? ""))
             {
                 if (process.WaitForExit(seconds * 1000))
                 {
@@ -68,15 +56,15 @@ namespace WelnoLin.Tests
         }
 
         /// <summary>
-        /// An update package whose PreInstall.exe and Setup.exe write their name and arguments
-        /// to the file named by PROBE_LOG.
+        /// An update package whose PreInstall.exe and install program write their name and
+        /// arguments to the file named by PROBE_LOG.
         /// </summary>
-        private void PublishUpdate(int applicationId, int version)
+        private void PublishUpdate(int applicationId, int version, string installer = "Setup.exe")
         {
             var folder = ServerFixture.NewFolder();
             using (var zip = new ZipFile())
             {
-                foreach (var name in new[] { "PreInstall.exe", "Setup.exe" })
+                foreach (var name in new[] { "PreInstall.exe", installer })
                 {
                     var result = new CSharpCodeProvider().CompileAssemblyFromSource(
                         new CompilerParameters { GenerateExecutable = true, OutputAssembly = Path.Combine(folder, name) },
@@ -88,21 +76,20 @@ namespace WelnoLin.Tests
             }
         }
 
-        [Fact]
-        public void SilentUpdateDownloadsUnpacksAndRunsPreInstallThenSetupWithTheInstallFolder()
+        [Theory]
+        [InlineData("Setup.exe")]
+        [InlineData("Install.exe")]
+        public void SilentUpdateDownloadsUnpacksAndRunsPreInstallThenSetupWithTheInstallFolder(string installer)
         {
             var folder = Install(_server.Host, out var applicationId);
-            PublishUpdate(applicationId, 101);
+            PublishUpdate(applicationId, 101, installer);
             var log = Path.Combine(ServerFixture.NewFolder(), "probe.log");
 
             Assert.True(Run(folder, "-s", log));
 
-            for (var i = 0; i < 100 && !(File.Exists(log) && File.ReadAllLines(log).Length == 2); i++)
-            {
-                Thread.Sleep(100);
-            }
+            ServerFixture.WaitFor(() => File.Exists(log) && File.ReadAllLines(log).Length == 2, 10);
             var lines = File.ReadAllLines(log);
-            Assert.Equal(new[] { $"PreInstall.exe|--exepath|{folder}", $"Setup.exe|--exepath|{folder}" }, lines);
+            Assert.Equal(new[] { $"PreInstall.exe|--exepath|{folder}", $"{installer}|--exepath|{folder}" }, lines);
         }
 
         [Fact]
@@ -119,9 +106,10 @@ namespace WelnoLin.Tests
         }
 
         [Fact]
-        public void ABadOptionEndsTheUpdater()
+        public void ABadOptionOrAnAnswerWithoutDataEndsTheUpdater()
         {
             Assert.True(Run(Install(_server.Host, out _), "--no-such-option", seconds: 30));
+            Assert.True(Run(Install(ServerFixture.Serve(request => "{\"IsError\":false}"), out _), "-s", seconds: 30));
         }
     }
 }

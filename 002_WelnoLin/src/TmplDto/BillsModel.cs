@@ -385,7 +385,7 @@ namespace WelnoLin.TmplDto
                 // parsing.
                 if (!string.IsNullOrWhiteSpace(m_config))
                 {
-                    var params_str = JsonConvert.DeserializeObject<DeviceConfigParams[]>(m_config);
+                    var params_str = JsonConvert.DeserializeObject<DeviceConfigParams[]>(m_config) ?? new DeviceConfigParams[0];
                     // The stored JSON is parsed again on every read, so templates always see the
                     // current text; entries are joined with a full-width semicolon, e.g. two
                     // entries print as "名称：A，参数：B，备注：C；名称：D，参数：E，备注：F".

@@ -159,9 +159,7 @@ namespace WelnoLin.TmplDto
             {
                 if (!string.IsNullOrWhiteSpace(m_config))
                 {
-                    // A JSON null literal deserializes to null, and the Select that follows would
-                    // then throw.
-                    var config = JsonConvert.DeserializeObject<List<DeviceConfigParams>>(m_config);
+                    var config = JsonConvert.DeserializeObject<List<DeviceConfigParams>>(m_config) ?? new List<DeviceConfigParams>();
                     // Parts are joined with a full-width semicolon; for example two entries print
                     // as "名称：A，参数：x，备注：；名称：B，参数：y，备注：", and a null field prints as nothing.
                     return string.Join("；", config.Select(m => "名称：" + m.Name + "，参数：" + m.Parameter + "，备注：" + m.Remark));

@@ -153,12 +153,12 @@ namespace WelnoLin.TmplDto
         public string 机器配置
         {
             // Same formatting as the borrowed-item config: whitespace gives an empty string, bad
-            // JSON throws on read, and a JSON null list fails in Select.
+            // JSON throws on read, and a JSON null prints as an empty string.
             get
             {
                 if (!string.IsNullOrWhiteSpace(m_config))
                 {
-                    var config = JsonConvert.DeserializeObject<List<DeviceConfigParams>>(m_config);
+                    var config = JsonConvert.DeserializeObject<List<DeviceConfigParams>>(m_config) ?? new List<DeviceConfigParams>();
                     // Uses a full-width semicolon between entries and full-width colons and commas
                     // inside each entry, so the printed text matches the Chinese labels.
                     return string.Join("；", config.Select(m => "名称：" + m.Name + "，参数：" + m.Parameter + "，备注：" + m.Remark));

@@ -48,7 +48,7 @@ namespace WelnoLin.TmplDto
                 // whitespace input prints as an empty string.
                 if (!string.IsNullOrWhiteSpace(m_config))
                 {
-                    var configs = JsonConvert.DeserializeObject<DeviceConfigParams[]>(m_config);
+                    var configs = JsonConvert.DeserializeObject<DeviceConfigParams[]>(m_config) ?? new DeviceConfigParams[0];
                     // Each config entry becomes "名称：…，参数：…，备注：…", and entries are joined with a
                     // full-width semicolon; an empty array gives "".
                     return string.Join("；",

@@ -88,7 +88,7 @@ namespace WelnoLin.TmplDto
                 {
                     // A value that is not a JSON array of config entries throws when the template
                     // reads this field.
-                    var configs = JsonConvert.DeserializeObject<DeviceConfigParams[]>(m_config);
+                    var configs = JsonConvert.DeserializeObject<DeviceConfigParams[]>(m_config) ?? new DeviceConfigParams[0];
                     return string.Join("；",
                         configs.Select(m =>
                             "名称：" + m.Name + "，参数：" + m.Parameter +

@@ -119,9 +119,7 @@ namespace WelnoLin.TmplDto
                     case 0:
                         return "待提交";
                     case 1:
-                        // The displayed text for code 1 carries a leading "1", which the template
-                        // shows as is.
-                        return "1已提交";
+                        return "已提交";
                     case 2:
                         return "直接核销";
                     case 3:

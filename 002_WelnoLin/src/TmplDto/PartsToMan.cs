@@ -135,7 +135,7 @@ namespace WelnoLin.TmplDto
                 if (!string.IsNullOrWhiteSpace(m_config))
                 {
                     // Invalid JSON throws during template rendering rather than at load.
-                    var configs = JsonConvert.DeserializeObject<DeviceConfigParams[]>(m_config);
+                    var configs = JsonConvert.DeserializeObject<DeviceConfigParams[]>(m_config) ?? new DeviceConfigParams[0];
                     return string.Join("；",
                         configs.Select(m =>
                             "名称：" + m.Name + "，参数：" + m.Parameter +

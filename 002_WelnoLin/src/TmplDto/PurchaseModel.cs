@@ -148,7 +148,7 @@ namespace WelnoLin.TmplDto
                 {
                     // Config text that is not a JSON array of config entries throws when the field
                     // is printed.
-                    var configs = JsonConvert.DeserializeObject<DeviceConfigParams[]>(m_config);
+                    var configs = JsonConvert.DeserializeObject<DeviceConfigParams[]>(m_config) ?? new DeviceConfigParams[0];
                     return string.Join("；",
                         configs.Select(m =>
                             "名称：" + m.Name + "，参数：" + m.Parameter +

@@ -67,8 +67,8 @@ namespace WelnoLin.TmplDto
         [JsonProperty("SenderCorpName")]
         public String 发货人公司名称 { get; set; }
         /// <summary>联系电话</summary>
-        [JsonProperty("发货电话")]
-        public String SenderTel { get; set; }
+        [JsonProperty("SenderTel")]
+        public String 发货电话 { get; set; }
         /// <summary>签收操作人</summary>
         [JsonProperty("SignManName")]
         public String 签收操作人 { get; set; }
@@ -154,7 +154,7 @@ namespace WelnoLin.TmplDto
                 {
                     // Parsing runs on every read, and malformed JSON throws while the report is
                     // being rendered.
-                    var conditons = JsonConvert.DeserializeObject<DeviceConfigParams[]>(m_config);
+                    var conditons = JsonConvert.DeserializeObject<DeviceConfigParams[]>(m_config) ?? new DeviceConfigParams[0];
                     return string.Join("；", conditons.Select(m => "名称：" + m.Name + "，参数：" + m.Parameter + "，备注：" + m.Remark));
                 }
                 return "";

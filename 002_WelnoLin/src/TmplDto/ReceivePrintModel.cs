@@ -104,9 +104,8 @@ namespace WelnoLin.TmplDto
                 // Null or whitespace input returns an empty string without parsing.
                 if (!string.IsNullOrWhiteSpace(m_config))
                 {
-                    // Invalid JSON throws at read time. A JSON null yields a null array, and
-                    // Select would then throw.
-                    var conditons = JsonConvert.DeserializeObject<DeviceConfigParams[]>(m_config);
+                    // Invalid JSON throws at read time. A JSON null prints as an empty string.
+                    var conditons = JsonConvert.DeserializeObject<DeviceConfigParams[]>(m_config) ?? new DeviceConfigParams[0];
                     return string.Join("；", conditons.Select(m => "名称：" + m.Name + "，参数：" + m.Parameter + "，备注：" + m.Remark));
                 }
                 return "";

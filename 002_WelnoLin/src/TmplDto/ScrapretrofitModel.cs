@@ -100,7 +100,7 @@ namespace WelnoLin.TmplDto
                 {
                     // This is parsed again on each read, and malformed JSON throws during report
                     // rendering.
-                    var conditions = JsonConvert.DeserializeObject<DeviceConfigParams[]>(m_config);
+                    var conditions = JsonConvert.DeserializeObject<DeviceConfigParams[]>(m_config) ?? new DeviceConfigParams[0];
                     return string.Join("；", conditions.Select(m => "名称：" + m.Name + "，参数：" + m.Parameter + "，备注：" + m.Remark));
                 }
                 return "";

@@ -28,8 +28,8 @@ namespace WelnoLin.TmplDto
 				{
 					// Expects a JSON array of objects with Name, Parameter and Remark. If the text
 					// is not such an array, deserialization throws while the report renders. A
-					// literal "null" yields a null array, and the Select below then throws.
-					var list = JsonConvert.DeserializeObject<DeviceConfigParams[]>(m_config);
+					// literal "null" prints as an empty string.
+					var list = JsonConvert.DeserializeObject<DeviceConfigParams[]>(m_config) ?? new DeviceConfigParams[0];
 					// Each entry becomes "名称：X，参数：Y，备注：Z", and entries are joined with the
 					// full-width "；". For example, two entries A/1/a and B/2/b give
 					// "名称：A，参数：1，备注：a；名称：B，参数：2，备注：b". A null member prints as nothing.

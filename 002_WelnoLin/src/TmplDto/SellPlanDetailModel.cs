@@ -26,8 +26,8 @@ namespace WelnoLin.TmplDto
 				if (!string.IsNullOrWhiteSpace(m_config))
 				{
 					// Throws if the text is not a JSON array of DeviceConfigParams objects. A JSON
-					// null gives a null list, and the Select on the next line then throws.
-					var list = JsonConvert.DeserializeObject<DeviceConfigParams[]>(m_config);
+					// null prints as an empty string.
+					var list = JsonConvert.DeserializeObject<DeviceConfigParams[]>(m_config) ?? new DeviceConfigParams[0];
 					// Same layout as the sales detail: entries formatted as "名称：…，参数：…，备注：…" and
 					// joined with the full-width "；".
 					return string.Join("；", list.Select(m => "名称：" + m.Name + "，参数：" + m.Parameter + "，备注：" + m.Remark));

@@ -26,8 +26,8 @@ namespace WelnoLin.TmplDto
 				if (!string.IsNullOrWhiteSpace(m_config))
 				{
 					// Expects a JSON array of Name/Parameter/Remark objects. Other JSON throws,
-					// and a JSON null leaves list null so the Select below throws.
-					var list = JsonConvert.DeserializeObject<DeviceConfigParams[]>(m_config);
+					// and a JSON null prints as an empty string.
+					var list = JsonConvert.DeserializeObject<DeviceConfigParams[]>(m_config) ?? new DeviceConfigParams[0];
 					// One "名称：…，参数：…，备注：…" segment per entry, joined with the full-width "；".
 					return string.Join("；", list.Select(m => "名称：" + m.Name + "，参数：" + m.Parameter + "，备注：" + m.Remark));
 				}
