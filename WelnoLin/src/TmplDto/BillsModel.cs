@@ -385,11 +385,11 @@ namespace WelnoLin.TmplDto
                 // parsing.
                 if (!string.IsNullOrWhiteSpace(m_config))
                 {
-                    var params_str = JsonConvert.DeserializeObject<DeviceConfigParams[]>(m_config) ?? new DeviceConfigParams[0];
+                    var configs = JsonConvert.DeserializeObject<DeviceConfigParams[]>(m_config) ?? new DeviceConfigParams[0];
                     // The stored JSON is parsed again on every read, so templates always see the
                     // current text; entries are joined with a full-width semicolon, e.g. two
                     // entries print as "名称：A，参数：B，备注：C；名称：D，参数：E，备注：F".
-                    return string.Join("；", params_str.Select(m => "名称：" + m.Name + "，参数：" + m.Parameter + "，备注：" + m.Remark));
+                    return string.Join("；", configs.Select(m => "名称：" + m.Name + "，参数：" + m.Parameter + "，备注：" + m.Remark));
                 }
                 return "";
             }

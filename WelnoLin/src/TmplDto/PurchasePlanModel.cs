@@ -126,8 +126,8 @@ namespace WelnoLin.TmplDto
                     // The text is parsed again on every read. Text that is not a JSON array of
                     // DeviceConfigParams throws here, while the report reads the field. A literal
                     // "null" prints as an empty string.
-                    var conditons = JsonConvert.DeserializeObject<DeviceConfigParams[]>(m_config) ?? new DeviceConfigParams[0];
-                    return string.Join("；", conditons.Select(m => "名称：" + m.Name + "，参数：" + m.Parameter + "，备注：" + m.Remark));
+                    var configs = JsonConvert.DeserializeObject<DeviceConfigParams[]>(m_config) ?? new DeviceConfigParams[0];
+                    return string.Join("；", configs.Select(m => "名称：" + m.Name + "，参数：" + m.Parameter + "，备注：" + m.Remark));
                 }
                 return "";
             }

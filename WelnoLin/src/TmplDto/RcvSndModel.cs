@@ -154,8 +154,8 @@ namespace WelnoLin.TmplDto
                 {
                     // Parsing runs on every read, and malformed JSON throws while the report is
                     // being rendered.
-                    var conditons = JsonConvert.DeserializeObject<DeviceConfigParams[]>(m_config) ?? new DeviceConfigParams[0];
-                    return string.Join("；", conditons.Select(m => "名称：" + m.Name + "，参数：" + m.Parameter + "，备注：" + m.Remark));
+                    var configs = JsonConvert.DeserializeObject<DeviceConfigParams[]>(m_config) ?? new DeviceConfigParams[0];
+                    return string.Join("；", configs.Select(m => "名称：" + m.Name + "，参数：" + m.Parameter + "，备注：" + m.Remark));
                 }
                 return "";
             }

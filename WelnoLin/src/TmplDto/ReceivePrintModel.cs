@@ -105,8 +105,8 @@ namespace WelnoLin.TmplDto
                 if (!string.IsNullOrWhiteSpace(m_config))
                 {
                     // Invalid JSON throws at read time. A JSON null prints as an empty string.
-                    var conditons = JsonConvert.DeserializeObject<DeviceConfigParams[]>(m_config) ?? new DeviceConfigParams[0];
-                    return string.Join("；", conditons.Select(m => "名称：" + m.Name + "，参数：" + m.Parameter + "，备注：" + m.Remark));
+                    var configs = JsonConvert.DeserializeObject<DeviceConfigParams[]>(m_config) ?? new DeviceConfigParams[0];
+                    return string.Join("；", configs.Select(m => "名称：" + m.Name + "，参数：" + m.Parameter + "，备注：" + m.Remark));
                 }
                 return "";
             }

@@ -100,8 +100,8 @@ namespace WelnoLin.TmplDto
                 {
                     // This is parsed again on each read, and malformed JSON throws during report
                     // rendering.
-                    var conditions = JsonConvert.DeserializeObject<DeviceConfigParams[]>(m_config) ?? new DeviceConfigParams[0];
-                    return string.Join("；", conditions.Select(m => "名称：" + m.Name + "，参数：" + m.Parameter + "，备注：" + m.Remark));
+                    var configs = JsonConvert.DeserializeObject<DeviceConfigParams[]>(m_config) ?? new DeviceConfigParams[0];
+                    return string.Join("；", configs.Select(m => "名称：" + m.Name + "，参数：" + m.Parameter + "，备注：" + m.Remark));
                 }
                 return "";
             }
