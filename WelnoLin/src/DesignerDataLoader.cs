@@ -72,8 +72,8 @@ namespace WelnoLin
         internal static string GetApiHost()
         {
             string apiUrl = null;
-            string directPrintForTrueStr = null;
-            string directPrintForFalseStr = null;
+            string directPrintStr = null;
+            string directPrintNoUiStr = null;
 
             // The config file is read from VariableContext.RootPath. GetApiHost also sets the
             // print flags in VariableContext as a side effect.
@@ -86,8 +86,8 @@ namespace WelnoLin
                 {
                     XDocument doc = XDocument.Load(f);
                     apiUrl = doc.Element("WelnoLinHostConfig")?.Element("Host")?.Value;
-                    directPrintForTrueStr = doc.Element("WelnoLinHostConfig")?.Element("DirectPrint")?.Value;//显示打印对话框并且直接打印
-                    directPrintForFalseStr = doc.Element("WelnoLinHostConfig")?.Element("DirectPrintNoUi")?.Value;//不显示打印对话框直接打印
+                    directPrintStr = doc.Element("WelnoLinHostConfig")?.Element("DirectPrint")?.Value;//显示打印对话框并且直接打印
+                    directPrintNoUiStr = doc.Element("WelnoLinHostConfig")?.Element("DirectPrintNoUi")?.Value;//不显示打印对话框直接打印
                 }
                 catch { }
             }
@@ -116,19 +116,19 @@ namespace WelnoLin
             // Both flags are reset before parsing, so only an explicit "true" or "1" (ignoring
             // case and surrounding spaces) turns them on.
             VariableContext.DirectPrint = false;
-            if (!string.IsNullOrWhiteSpace(directPrintForTrueStr)) 
+            if (!string.IsNullOrWhiteSpace(directPrintStr)) 
             {
-                directPrintForTrueStr = directPrintForTrueStr.Trim().ToLower();
-                if (directPrintForTrueStr == "true" || directPrintForTrueStr == "1")
+                directPrintStr = directPrintStr.Trim().ToLower();
+                if (directPrintStr == "true" || directPrintStr == "1")
                 {
                     VariableContext.ShowPrintDialog = true;//显示打印对话框并且直接打印
                 }
             }
             //判断桌面本体是否显示打印对话框直接打印
-            if (!string.IsNullOrWhiteSpace(directPrintForFalseStr))
+            if (!string.IsNullOrWhiteSpace(directPrintNoUiStr))
             {
-                directPrintForFalseStr = directPrintForFalseStr.Trim().ToLower();
-                if (directPrintForFalseStr == "true" || directPrintForFalseStr == "1") 
+                directPrintNoUiStr = directPrintNoUiStr.Trim().ToLower();
+                if (directPrintNoUiStr == "true" || directPrintNoUiStr == "1") 
                 {
                     VariableContext.DirectPrint = true;//不显示打印对话框直接打印
                 }

@@ -174,7 +174,7 @@ namespace WelnoLin
                 // 这里需要到另一个线程去, 不然消息框会卡死
                 // 数据进行转移
                 var currentUIScheduler = _uiScheduler;
-                var currentsSynchronizationContext = SynchronizationContext.Current;
+                var currentSynchronizationContext = SynchronizationContext.Current;
                 // The UI thread blocks on waitHandle below, so continuations posted to it would
                 // never run. A plain SynchronizationContext posts to the thread pool instead, and
                 // the scheduler built from it lets LoadInitDataAsync complete.
@@ -196,7 +196,7 @@ namespace WelnoLin
                 waitHandle.WaitOne();
                 waitHandle.Dispose();
                 // Restored so later continuations return to the UI thread.
-                SynchronizationContext.SetSynchronizationContext(currentsSynchronizationContext);
+                SynchronizationContext.SetSynchronizationContext(currentSynchronizationContext);
                 _uiScheduler = currentUIScheduler;
             }
 
