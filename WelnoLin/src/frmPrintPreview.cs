@@ -249,7 +249,7 @@ namespace WelnoLin
                 .MakeGenericMethod(printTemplateHandler.GetProcessType())
                 .Invoke(null, new object[] { this._type, this._condition });
 
-            result.ContinueWith((Action<Task>)(task =>
+            result.ContinueWith(task =>
             {
                 if (task.IsFaulted || task.IsCanceled)
                 {
@@ -336,7 +336,7 @@ namespace WelnoLin
                     // form stays open.
                     MessageUtil.ShowErrorMessageBox(this._frmPrintPreviewInstance, $"无法加载打印模板:\r\n{ex.Message}");
                 }
-            }), this._uiScheduler);
+            }, this._uiScheduler);
         }
 
 

@@ -37,11 +37,11 @@ namespace WelnoLin.Formatters
             }
             else if (value is int intValue)
             {
-                val = (decimal)intValue;
+                val = intValue;
             }
             else if (value is long longValue)
             {
-                val = (decimal)longValue;
+                val = longValue;
             }
             else if (value != null)
             {
