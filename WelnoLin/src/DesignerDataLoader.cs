@@ -258,11 +258,7 @@ namespace WelnoLin
                 try
                 {
                     T obj = JsonConvert.DeserializeObject<T>(condition, _jss);
-                    return Task.Run(() =>
-                    {
-                        var r = Result.Succeed<List<T>, string>(new List<T>(new T[] { obj }));
-                        return r;
-                    });
+                    return Task.Run(() => Result.Succeed<List<T>, string>(new List<T>(new T[] { obj })));
                 }
                 catch
                 {
@@ -278,11 +274,7 @@ namespace WelnoLin
                     var jsonData = System.Web.HttpUtility.UrlDecode(condition);
 
                     T obj = JsonConvert.DeserializeObject<T>(jsonData, _jss);
-                    return Task.Run(() =>
-                    {
-                        var r = Result.Succeed<List<T>, string>(new List<T>(new T[] { obj }));
-                        return r;
-                    });
+                    return Task.Run(() => Result.Succeed<List<T>, string>(new List<T>(new T[] { obj })));
                 }
                 catch
                 {
@@ -318,11 +310,7 @@ namespace WelnoLin
                 try
                 {
                     T obj = JsonConvert.DeserializeObject<T>(condition, _jss);
-                    return Task.Run(() =>
-                    {
-                        var r = Result.Succeed<List<T>, string>(new List<T>(new T[] { obj }));
-                        return r;
-                    });
+                    return Task.Run(() => Result.Succeed<List<T>, string>(new List<T>(new T[] { obj })));
                 }
                 catch
                 {
@@ -336,11 +324,7 @@ namespace WelnoLin
                     var jsonData = System.Web.HttpUtility.UrlDecode(condition);
 
                     T obj = JsonConvert.DeserializeObject<T>(jsonData, _jss);
-                    return Task.Run(() =>
-                    {
-                        var r = Result.Succeed<List<T>, string>(new List<T>(new T[] { obj }));
-                        return r;
-                    });
+                    return Task.Run(() => Result.Succeed<List<T>, string>(new List<T>(new T[] { obj })));
                 }
                 catch
                 {

@@ -34,8 +34,7 @@ namespace WelnoLin
                 throw new Exception($@"Unexpected token parsing date. Expected Integer, got {reader.TokenType}.");
             }
             var entityCreateTimestamp = (Int64)reader.Value;
-            var time = DateTimeExtensions.Epoch.AddMilliseconds(entityCreateTimestamp);
-            return time;
+            return DateTimeExtensions.Epoch.AddMilliseconds(entityCreateTimestamp);
         }
 
         public override bool CanConvert(Type objectType)

@@ -43,7 +43,6 @@ namespace WelnoLin {
         }
 
         private void LoadInitDataAsync() {
-            var frmInitInstance = this;
             DesignerDataLoader.Init();
             DesignerDataLoader.LoadInitDataAsync().ContinueWith(task => {
                 // On failure, any exception message is shown before exiting.
@@ -59,9 +58,9 @@ namespace WelnoLin {
                 VariableContext.CanDesignTemplate = VariableContext.TeamInfo?.CanDesignTemplate ?? false;
             }, _uiScheduler).ContinueWith(_ => {
                 // Runs after team info is stored, then hands control to QuietApplicationLauncher.
-                frmInitInstance.Hide();
+                this.Hide();
                 QuietApplicationLauncher.Init(_uiScheduler);
-                QuietApplicationLauncher.DispatchCmd(frmInitInstance, false);
+                QuietApplicationLauncher.DispatchCmd(this, false);
             }, _uiScheduler);
         }
 

@@ -41,9 +41,7 @@ namespace WelnoLin.Formatters
                     // Index 1 after splitting on ',' is the base64 payload. A URI without a comma
                     // throws and returns null.
                     var base64Data = url.Split(',');
-                    var ext = base64Data[0].Split('/')[1].Split(';')[0];
-                    var strUrl = base64Data[1];
-                    byte[] bytes = Convert.FromBase64String(strUrl);
+                    byte[] bytes = Convert.FromBase64String(base64Data[1]);
                     var ms = new MemoryStream(bytes, 0, bytes.Length);
                     ms.Write(bytes, 0, bytes.Length);
                     // The stream is left open because GDI+ needs it for the lifetime of an image

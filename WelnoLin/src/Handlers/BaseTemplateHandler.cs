@@ -72,9 +72,6 @@ namespace WelnoLin.Handlers
             // below.
             report.RegisterData(data, "模板数据源");
 
-            var items = typeof(TModelType).GetProperties().Where(p => p.CanRead && p.PropertyType.GetInterface("IEnumerable") != null)
-                .ToArray();
-
             // Enables the source and its top-level columns only; nested columns keep their own
             // state.
             if (report.GetDataSource("模板数据源") is BusinessObjectDataSource bs)

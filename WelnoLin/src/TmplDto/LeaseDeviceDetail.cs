@@ -131,8 +131,7 @@ namespace WelnoLin.TmplDto
                 if (string.IsNullOrWhiteSpace(计数器描述))
                     return new QtyInfo[0];
                 // Malformed JSON here throws from the getter.
-                var m = JsonConvert.DeserializeObject<QtyInfo[]>(计数器描述);
-                return m;
+                return JsonConvert.DeserializeObject<QtyInfo[]>(计数器描述);
             }
         }
     }
