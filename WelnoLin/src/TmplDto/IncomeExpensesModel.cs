@@ -147,11 +147,11 @@ namespace WelnoLin.TmplDto
             {
                 switch (_cusType)
                 {
-                    case 1: return "客户";
-                    case 2: return "厂商";
-                    case 3: return "网点";
-                    case 4: return "员工";
-                    case 5: return "货运公司";
+                    case (int)CusType.Customer: return "客户";
+                    case (int)CusType.Supplier: return "厂商";
+                    case (int)CusType.Branch: return "网点";
+                    case (int)CusType.Employee: return "员工";
+                    case (int)CusType.Shipper: return "货运公司";
                     default: return "";
                 }
             }
