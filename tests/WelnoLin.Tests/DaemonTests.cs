@@ -7,8 +7,7 @@ using Xunit;
 namespace WelnoLin.Tests
 {
     /// <summary>
-    /// Job 7: the background mode takes the command lines of later starts and refreshes its
-    /// templates.
+    /// The background mode takes the command lines of later starts and refreshes its templates.
     /// </summary>
     [Collection("server")]
     public class DaemonTests

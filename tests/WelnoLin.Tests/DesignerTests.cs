@@ -10,8 +10,8 @@ using Xunit;
 namespace WelnoLin.Tests
 {
     /// <summary>
-    /// Jobs 4 to 6: what the designer's Save, Save As, 恢复默认模板 and 下载模板 do on the server,
-    /// through DesignerDataLoader as frmDesigner calls it.
+    /// What the designer's Save, Save As, 恢复默认模板 and 下载模板 do on the server, through
+    /// DesignerDataLoader as frmDesigner calls it.
     /// </summary>
     [Collection("server")]
     public class DesignerTests

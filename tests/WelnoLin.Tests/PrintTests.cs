@@ -17,8 +17,8 @@ using Xunit;
 namespace WelnoLin.Tests
 {
     /// <summary>
-    /// Jobs 1, 2, 3, 8 and 9: the start's team load, the print preview, direct printing and the
-    /// per-type handlers, through the program's own classes against the replacement server.
+    /// The start's team load, the print preview, direct printing and the per-type handlers,
+    /// through the program's own classes against the replacement server.
     /// </summary>
     [Collection("server")]
     public class PrintTests

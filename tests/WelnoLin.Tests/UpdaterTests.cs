@@ -10,8 +10,8 @@ using Xunit;
 namespace WelnoLin.Tests
 {
     /// <summary>
-    /// Jobs 10 and 11: PrivaVan.exe run as its users run it, from an install folder of its own,
-    /// against the replacement update service.
+    /// PrivaVan.exe run as its users run it, from an install folder of its own, against the
+    /// replacement update service.
     /// </summary>
     [Collection("server")]
     public class UpdaterTests
