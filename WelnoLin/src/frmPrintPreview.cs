@@ -233,10 +233,10 @@ namespace WelnoLin
                 _report.Preview = frPrintPreview;
             }
 
-            LoadTemplateDesignData((tag as PrintTemplateModel)?.Type);
+            LoadTemplatePrintData((tag as PrintTemplateModel)?.Type);
         }
 
-        private void LoadTemplateDesignData(string type)
+        private void LoadTemplatePrintData(string type)
         {
             // HandleOpenTemplate sets _type to the template type before this call, so the handler
             // and the data request use the same type.
