@@ -301,13 +301,13 @@ namespace WelnoLin {
             // Tag picks the save target. An online model goes to the server. A local model or a
             // string path overwrites its file, but only if that file still exists. A null Tag
             // saves online as a new template. Any other case does nothing.
-            if (fastReportDesigner.Tag is PrintTemplateModel onlineT) {
-                if (onlineT.IsOnline) {
-                    SaveOnlineTemplate(onlineT, base64);
+            if (fastReportDesigner.Tag is PrintTemplateModel template) {
+                if (template.IsOnline) {
+                    SaveOnlineTemplate(template, base64);
                     return;
                 } else {
-                    if (File.Exists(onlineT.LocalFilePath)) {
-                        File.WriteAllText(onlineT.LocalFilePath, base64, Encoding.UTF8);
+                    if (File.Exists(template.LocalFilePath)) {
+                        File.WriteAllText(template.LocalFilePath, base64, Encoding.UTF8);
                         return;
                     }
                 }
@@ -335,14 +335,14 @@ namespace WelnoLin {
         }
 
         private void OpenReport() {
-            var sfd = new OpenFileDialog() {
+            var ofd = new OpenFileDialog() {
                 Filter = "模板文件(*.yhl)|*.yhl|模板文件(*.frx)|*.frx|所有文件(*.*)|*.*",
                 RestoreDirectory = true
             };
             // The template cache directory is offered as a quick place in the dialog.
-            sfd.CustomPlaces.Add(TemplateService.GetTemplateCacheDirectory());
-            if (sfd.ShowDialog() == DialogResult.OK) {
-                OpenReport(sfd.FileName);
+            ofd.CustomPlaces.Add(TemplateService.GetTemplateCacheDirectory());
+            if (ofd.ShowDialog() == DialogResult.OK) {
+                OpenReport(ofd.FileName);
             }
         }
 
